@@ -51,6 +51,7 @@ namespace TranslatorAddinCustomAction
                 // Set the mysterious bit...
                 //
                 rkMSN.SetValue ("AddInFeatureEnabled", 1);
+                rkMSN.Close ();
             }
         }
         
