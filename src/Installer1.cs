@@ -39,11 +39,10 @@ namespace TranslatorAddinCustomAction
             // Activate the AddInFeature Registry key (WLM 8.5 is too dumb to perform registry changes with
             // admin privileges, sorry)...
             //
-            RegistryKey rkCurrentUser = Microsoft.Win32.Registry.CurrentUser;
             // Opened writable (second argument true) so SetValue can write; opening it read-only
             // would make SetValue throw. It is under HKEY_CURRENT_USER, so only the installing
             // user's settings change.
-            RegistryKey rkMSN = rkCurrentUser.OpenSubKey ("Software\\Microsoft\\MSNMessenger", true);
+            RegistryKey rkMSN = Registry.CurrentUser.OpenSubKey ("Software\\Microsoft\\MSNMessenger", true);
             // OpenSubKey returns null when the key is absent, so nothing is created when the
             // messenger's settings are missing.
             if (rkMSN != null)
